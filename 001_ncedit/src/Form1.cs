@@ -866,9 +866,9 @@ namespace nc_edit
         {
             if (cb_mit_Feld1.Checked)
                 zeichnen.zeichne_oki_rechteck_mit_rundung(e.Graphics, label_mat.Left - (int)(20f * variable.screen_scale), label_mat.Top + (int)(8f * variable.screen_scale), (int)(621f * variable.screen_scale), (int)(100f * variable.screen_scale), (int)(8f * variable.screen_scale), Color.Black);
-            zeichnen.zeichne_oki_rechteck_mit_rundung(label_mat.Left - (int)(20f * variable.screen_scale), lb_technik.Top + (int)(8f * variable.screen_scale), (int)(621f * variable.screen_scale), (int)(180f * variable.screen_scale), (int)(8f * variable.screen_scale), Color.Black);
-            zeichnen.zeichne_oki_rechteck_mit_rundung(label_mat.Left - (int)(20f * variable.screen_scale), lb_bearbeit.Top + (int)(8f * variable.screen_scale), (int)(621f * variable.screen_scale), (int)(190f * variable.screen_scale), (int)(8f * variable.screen_scale), Color.Black);
-            zeichnen.zeichne_oki_rechteck_mit_rundung(lb_meine_bearbeitung.Left + (int)(-22f * variable.screen_scale), lb_meine_bearbeitung.Top + (int)(8 * variable.screen_scale), (int)(380f * variable.screen_scale), (int)(500f * variable.screen_scale), (int)(8 * variable.screen_scale), Color.Black);
+            zeichnen.zeichne_oki_rechteck_mit_rundung(e.Graphics, label_mat.Left - (int)(20f * variable.screen_scale), lb_technik.Top + (int)(8f * variable.screen_scale), (int)(621f * variable.screen_scale), (int)(180f * variable.screen_scale), (int)(8f * variable.screen_scale), Color.Black);
+            zeichnen.zeichne_oki_rechteck_mit_rundung(e.Graphics, label_mat.Left - (int)(20f * variable.screen_scale), lb_bearbeit.Top + (int)(8f * variable.screen_scale), (int)(621f * variable.screen_scale), (int)(190f * variable.screen_scale), (int)(8f * variable.screen_scale), Color.Black);
+            zeichnen.zeichne_oki_rechteck_mit_rundung(e.Graphics, lb_meine_bearbeitung.Left + (int)(-22f * variable.screen_scale), lb_meine_bearbeitung.Top + (int)(8 * variable.screen_scale), (int)(380f * variable.screen_scale), (int)(500f * variable.screen_scale), (int)(8 * variable.screen_scale), Color.Black);
 
         }        
 

@@ -105,7 +105,7 @@ namespace nc_edit.GraphicsDisplay
                 velrotro_my_Form1.numeric_mat_z.Value = Settings.Default.numeric_mat_z;
 
                 //linie
-                zeichnen.zeichne_velrotro_rechteck_mit_rundung(velrotro_my_Form1.label_mat.Left - (int)(20 * variable.screen_scale), velrotro_my_Form1.label_mat.Top + (int)(8 * variable.screen_scale), (int)(621 * variable.screen_scale), (int)(100 * variable.screen_scale), (int)(8 * variable.screen_scale), Color.Black);
+                zeichnen.zeichne_oki_rechteck_mit_rundung(velrotro_my_Form1.label_mat.Left - (int)(20 * variable.screen_scale), velrotro_my_Form1.label_mat.Top + (int)(8 * variable.screen_scale), (int)(621 * variable.screen_scale), (int)(100 * variable.screen_scale), (int)(8 * variable.screen_scale), Color.Black);
 
                 velrotro_my_Form1.label_mat.Visible = true;
                 velrotro_my_Form1.label_mat_x.Visible = true;
