@@ -822,6 +822,7 @@ namespace nc_edit
             // This runs after the awaited check, so the layout is built only once the check has
             // finished or failed.
             Form1_aufbauen.InitFormAufbauen(this);
+            this.Invalidate(true);
         }
 
         private void UpdateAbfrage_StopShowNotification(object sender, EventArgs e)
