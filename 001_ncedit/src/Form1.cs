@@ -115,13 +115,16 @@ namespace nc_edit
 
             if (variable.bearbeitungs_art == 2) //rechteck
             {
-                // Only rectangles get this extra layout step before their fields are shown.
+                // Rectangles show field 5 in column 4; the trapezoid puts it back into column 5.
                 Form1_aufbauen.Feld5_pos_4(this);
                 G_code_rechteck.disp_rechteck("Rechteck");
             }
 
             if (variable.bearbeitungs_art == 3) //trapez
+            {
+                Form1_aufbauen.Feld5_pos_5(this);
                 G_code_trapez.disp_trapez("Trapez");
+            }
 
             if (variable.bearbeitungs_art == 4) //langloch
                 G_code_langloch.disp_langloch("Langloch");

@@ -451,9 +451,9 @@ namespace nc_edit {
                 variable.punkt p1, p2, p3, p4;
                 punkte_trapez(xm, ym, breit_unten, breit_oben, hoch, out p1, out p2, out p3, out p4);
 
-                // In this branch the pivot dpx/dpy is not set here, so rotation uses whatever
-                // pivot was last stored in variable.punkte_drehen.
                 variable.punkte_drehen.winkel = drehung;
+                variable.punkte_drehen.dpx = xm;
+                variable.punkte_drehen.dpy = ym;
                 variable.punkte_drehen.px = p1.X;
                 variable.punkte_drehen.py = p1.Y;
                 drehen.rechnen();
@@ -499,6 +499,8 @@ namespace nc_edit {
                 punkte_trapez_versetzen(p1, p2, p3, p4, variable.mp, wz_d_radius, 1, out p1v, out p2v, out p3v, out p4v);
 
                 variable.punkte_drehen.winkel = drehung;
+                variable.punkte_drehen.dpx = xm;
+                variable.punkte_drehen.dpy = ym;
                 variable.punkte_drehen.px = p1v.X;
                 variable.punkte_drehen.py = p1v.Y;
                 drehen.rechnen();
@@ -880,6 +882,8 @@ namespace nc_edit {
                 variable.punkte_drehen.dpx = variable.mp.X;
                 variable.punkte_drehen.dpy = variable.mp.Y;
 
+                nc_kontur_langloch_start(variable.mp.X, variable.mp.Y, z_freifahr, feed_z_hoch, feed_z_runter);
+
                 z_runter = 0;
                 for (; Math.Abs(z_runter) < Math.Abs(z_tief);) {
                     z_runter = z_runter - Math.Abs(z_zustell);
@@ -916,14 +920,10 @@ namespace nc_edit {
                         variable.p4d.X = variable.punkte_drehen.px;
                         variable.p4d.Y = variable.punkte_drehen.py;
 
-                        // No approach move is written here, so the first plunge happens wherever
-                        // the tool was left by the previous job.
                         nc_kontur_runter(z_runter, feed_z_runter);
                         nc_kontur_langloch(variable.p1d, variable.p2d, variable.p3d, variable.p4d, feed_xy);
 
-                        // Writes m_hoch into the G-code without a leading ";", as a plain text
-                        // line.
-                        send_nc("m_hoch = " + m_hoch.ToString());
+                        send_nc(";m_hoch = " + m_hoch.ToString());
                         m_hoch = m_hoch + wz_d_radius;
                         if (m_hoch > hoch) {
                             m_hoch = hoch;
