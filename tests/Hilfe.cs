@@ -35,6 +35,31 @@ namespace nc_edit.Tests
             form.bt_add.PerformClick();
         }
 
+        /// <summary>
+        /// The G-code as the save and clipboard buttons build it, which can't be clicked here
+        /// (file dialog, connection test): header, one block per row in table order, footer.
+        /// </summary>
+        public static string[] g_code(Form1 form)
+        {
+            form.G_Code_Fenster.Clear();
+            G_code_writer.CNC_anfang();
+            for (int i = 0; i < variable.array_menge; i++)
+            {
+                if (variable.bearbeitung_elemente.art[i] == "Bohren")
+                    G_code_writer.CNC_code_bohren(i);
+                if (variable.bearbeitung_elemente.art[i] == "Kreis")
+                    G_code_writer.CNC_code_kreis(i);
+                if (variable.bearbeitung_elemente.art[i] == "Rechteck")
+                    G_code_writer.CNC_code_rechteck(i);
+                if (variable.bearbeitung_elemente.art[i] == "Trapez")
+                    G_code_writer.CNC_code_trapez(i);
+                if (variable.bearbeitung_elemente.art[i] == "Langloch")
+                    G_code_writer.CNC_code_langloch(i);
+            }
+            G_code_writer.CNC_ende();
+            return zeilen(form);
+        }
+
         public static string[] zeilen(Form1 form)
         {
             return form.G_Code_Fenster.Lines.Where(z => z != "").ToArray();

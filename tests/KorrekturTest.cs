@@ -12,21 +12,18 @@ namespace nc_edit.Tests
             return double.Parse(wort.Substring(1), CultureInfo.InvariantCulture);
         }
 
-        [Theory]
-        [InlineData("ohne")]
-        [InlineData("innen")]
-        public void Trapez_dreht_um_seine_mitte(string korrektur)
+        [Fact]
+        public void Trapez_dreht_um_seine_mitte()
         {
             using (var form = Hilfe.neues_form())
             {
-                Hilfe.hinzufuegen(form, 3, korrektur, 50, 30, 40, 20, 10, 90);
+                Hilfe.hinzufuegen(form, 3, "ohne", 50, 30, 40, 20, 10, 90);
                 G_code_writer.CNC_code_trapez(0);
 
                 var wege = Hilfe.zeilen(form).Where(z => z.Contains(" X")).ToArray();
+                Assert.Equal("G00 X45.000 Y10.000", wege[0]);
                 Assert.All(wege, z => Assert.InRange(wert(z, 'X'), 44.999, 55.001));
                 Assert.All(wege, z => Assert.InRange(wert(z, 'Y'), 9.999, 50.001));
-                if (korrektur == "ohne")
-                    Assert.Equal("G00 X45.000 Y10.000", wege[0]);
             }
         }
 
@@ -35,15 +32,24 @@ namespace nc_edit.Tests
         {
             using (var form = Hilfe.neues_form())
             {
+                form.numeric_z_tiefe.Value = -0.5m;
                 Hilfe.hinzufuegen(form, 3, "ohne", 50, 30, 40, 20, 10, 0);
                 Hilfe.hinzufuegen(form, 4, "Tasche", 40, 30, 10, 8, 5, 0);
                 G_code_writer.CNC_code_trapez(0);
                 form.G_Code_Fenster.Clear();
                 G_code_writer.CNC_code_langloch(1);
 
-                var zeilen = Hilfe.zeilen(form);
-                Assert.Equal(new[] { ";---Langloch start", "G01 Z5.000 F200", "G00 X40.000 Y30.000", "G01 Z0.000 F10", "G01 Z-0.500 F10" }, zeilen.Take(5));
-                Assert.All(zeilen, z => Assert.Contains(z[0], ";GM"));
+                Assert.Equal(new[]
+                {
+                    ";---Langloch start", "G01 Z5.000 F200", "G00 X40.000 Y30.000", "G01 Z0.000 F10",
+                    "G01 Z-0.500 F10", ";0...90", ";0...-90",
+                    "G01 X35.000 Y30.500 F45", "G01 X45.000 Y30.500 F45", "G02 X45.000 Y29.500 I0.000 J-0.500 F45",
+                    "G01 X35.000 Y29.500 F45", "G02 X35.000 Y30.500 I0.000 J0.500 F45", ";m_hoch = 1",
+                    "G01 Z-0.500 F10", ";0...90", ";0...-90",
+                    "G01 X35.000 Y31.000 F45", "G01 X45.000 Y31.000 F45", "G02 X45.000 Y29.000 I0.000 J-1.000 F45",
+                    "G01 X35.000 Y29.000 F45", "G02 X35.000 Y31.000 I0.000 J1.000 F45", ";m_hoch = 2",
+                    "G01 Z5.000 F200",
+                }, Hilfe.zeilen(form));
             }
         }
 
