@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Linq;
 using nc_edit.GraphicsDisplay;
 using nc_edit.Properties;
@@ -36,28 +37,22 @@ namespace nc_edit.Tests
         }
 
         /// <summary>
-        /// The G-code as the save and clipboard buttons build it, which can't be clicked here
-        /// (file dialog, connection test): header, one block per row in table order, footer.
+        /// The G-code that the save and clipboard buttons write (neither can be clicked here:
+        /// file dialog, connection test).
         /// </summary>
         public static string[] g_code(Form1 form)
         {
-            form.G_Code_Fenster.Clear();
-            G_code_writer.CNC_anfang();
-            for (int i = 0; i < variable.array_menge; i++)
-            {
-                if (variable.bearbeitung_elemente.art[i] == "Bohren")
-                    G_code_writer.CNC_code_bohren(i);
-                if (variable.bearbeitung_elemente.art[i] == "Kreis")
-                    G_code_writer.CNC_code_kreis(i);
-                if (variable.bearbeitung_elemente.art[i] == "Rechteck")
-                    G_code_writer.CNC_code_rechteck(i);
-                if (variable.bearbeitung_elemente.art[i] == "Trapez")
-                    G_code_writer.CNC_code_trapez(i);
-                if (variable.bearbeitung_elemente.art[i] == "Langloch")
-                    G_code_writer.CNC_code_langloch(i);
-            }
-            G_code_writer.CNC_ende();
+            form.g_code_schreiben();
             return zeilen(form);
+        }
+
+        /// <summary>
+        /// The number after the address letter in a G-code line, e.g. 'X' in "G01 X1.500 Y2.000".
+        /// </summary>
+        public static double wert(string zeile, char adresse)
+        {
+            string wort = zeile.Split(' ').First(w => w[0] == adresse);
+            return double.Parse(wort.Substring(1), CultureInfo.InvariantCulture);
         }
 
         public static string[] zeilen(Form1 form)

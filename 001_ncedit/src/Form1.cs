@@ -345,27 +345,7 @@ namespace nc_edit
             }
 
             //jetzt G-Code schreiben und in neue Datei mit gleichen namen und type *txt schreiben
-            G_Code_Fenster.Clear();
-            // The text box is the output buffer. It is cleared first so earlier content, such as
-            // the echo written by loading, does not end up in the file. Then come the header, one
-            // block per element in list order, and the footer.
-            G_code_writer.CNC_anfang();
-            // The loop runs over array_menge rows, not the list count. An element whose type
-            // matches no name produces no code.
-            for (int i = 0; i < variable.array_menge; i++)
-            {
-                if (variable.bearbeitung_elemente.art[i] == "Bohren")
-                    G_code_writer.CNC_code_bohren(i);
-                if (variable.bearbeitung_elemente.art[i] == "Kreis")
-                    G_code_writer.CNC_code_kreis(i);
-                if (variable.bearbeitung_elemente.art[i] == "Rechteck")
-                    G_code_writer.CNC_code_rechteck(i);
-                if (variable.bearbeitung_elemente.art[i] == "Trapez")
-                    G_code_writer.CNC_code_trapez(i);
-                if (variable.bearbeitung_elemente.art[i] == "Langloch")
-                    G_code_writer.CNC_code_langloch(i);
-            }
-            G_code_writer.CNC_ende();
+            g_code_schreiben();
 
             //speichern
             if (Directory.Exists(Settings.Default.pfad_schreibe_nc))
@@ -738,14 +718,17 @@ namespace nc_edit
         }
 
         /// <summary>
-        /// Builds the same G-code as the save path, copies it to the clipboard and opens the online
-        /// viewer so it can be pasted there.
+        /// Writes the G-code for the save and clipboard buttons into the text box.
         /// </summary>
-        private void bt_zwischenablage_Click(object sender, EventArgs e)
+        public void g_code_schreiben()
         {
             G_Code_Fenster.Clear();
-
+            // The text box is the output buffer. It is cleared first so earlier content, such as
+            // the echo written by loading, does not end up in the file. Then come the header, one
+            // block per element in list order, and the footer.
             G_code_writer.CNC_anfang();
+            // The loop runs over array_menge rows, not the list count. An element whose type
+            // matches no name produces no code.
             for (int i = 0; i < variable.array_menge; i++)
             {
                 if (variable.bearbeitung_elemente.art[i] == "Bohren")
@@ -760,6 +743,15 @@ namespace nc_edit
                     G_code_writer.CNC_code_langloch(i);
             }
             G_code_writer.CNC_ende();
+        }
+
+        /// <summary>
+        /// Builds the same G-code as the save path, copies it to the clipboard and opens the online
+        /// viewer so it can be pasted there.
+        /// </summary>
+        private void bt_zwischenablage_Click(object sender, EventArgs e)
+        {
+            g_code_schreiben();
 
             // hier wird die Zwischenablage gefüllt.
             Clipboard.SetDataObject(G_Code_Fenster.Text, true);
