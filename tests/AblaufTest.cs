@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
@@ -254,9 +253,8 @@ namespace nc_edit.Tests
 
                 foreach (string punkt in punkte)
                 {
-                    var w = punkt.Split(' ');
-                    int x = (int)Math.Round(double.Parse(w[1].Substring(1), CultureInfo.InvariantCulture) * 3);
-                    int y = bild.Height - (int)Math.Round(double.Parse(w[2].Substring(1), CultureInfo.InvariantCulture) * 3);
+                    int x = (int)Math.Round(Hilfe.wert(punkt, 'X') * 3);
+                    int y = bild.Height - (int)Math.Round(Hilfe.wert(punkt, 'Y') * 3);
                     bool gelb = false;
                     for (int dx = -1; dx <= 1; dx++)
                         for (int dy = -1; dy <= 1; dy++)

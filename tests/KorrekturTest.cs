@@ -1,4 +1,3 @@
-using System.Globalization;
 using System.Linq;
 using Xunit;
 
@@ -6,12 +5,6 @@ namespace nc_edit.Tests
 {
     public class KorrekturTest
     {
-        static double wert(string zeile, char adresse)
-        {
-            string wort = zeile.Split(' ').First(w => w[0] == adresse);
-            return double.Parse(wort.Substring(1), CultureInfo.InvariantCulture);
-        }
-
         [Fact]
         public void Trapez_dreht_um_seine_mitte()
         {
@@ -22,8 +15,8 @@ namespace nc_edit.Tests
 
                 var wege = Hilfe.zeilen(form).Where(z => z.Contains(" X")).ToArray();
                 Assert.Equal("G00 X45.000 Y10.000", wege[0]);
-                Assert.All(wege, z => Assert.InRange(wert(z, 'X'), 44.999, 55.001));
-                Assert.All(wege, z => Assert.InRange(wert(z, 'Y'), 9.999, 50.001));
+                Assert.All(wege, z => Assert.InRange(Hilfe.wert(z, 'X'), 44.999, 55.001));
+                Assert.All(wege, z => Assert.InRange(Hilfe.wert(z, 'Y'), 9.999, 50.001));
             }
         }
 
