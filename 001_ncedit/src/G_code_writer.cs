@@ -493,10 +493,7 @@ namespace nc_edit {
                 variable.mp.X = xm;
                 variable.mp.Y = ym;
                 variable.punkt p1v, p2v, p3v, p4v;
-                // Called with bahn_nr = wz_d_radius and bahnen = 1, so every edge moves inward
-                // toward the centre by a share of the trapezoid size scaled by the tool radius,
-                // not by the tool radius itself.
-                punkte_trapez_versetzen(p1, p2, p3, p4, variable.mp, wz_d_radius, 1, out p1v, out p2v, out p3v, out p4v);
+                punkte_trapez_parallel_versetzen(p1, p2, p3, p4, variable.mp, wz_d_radius, wz_d_radius, out p1v, out p2v, out p3v, out p4v);
 
                 variable.punkte_drehen.winkel = drehung;
                 variable.punkte_drehen.dpx = xm;
@@ -665,7 +662,13 @@ namespace nc_edit {
             double seite_x_versatz = ((p2.X - p1.X) / 2) / bahnen;
             // Strecke außen
             double seite_y_versatz = ((p1.Y - p4.Y) / 2) / bahnen;
-
+            punkte_trapez_parallel_versetzen(p1, p2, p3, p4, mp, seite_x_versatz * bahn_nr, seite_y_versatz * bahn_nr, out p1v, out p2v, out p3v, out p4v);
+        }
+        /// <summary>
+        /// Moves the side edges by versatz_x and top and bottom by versatz_y toward mp.
+        /// </summary>
+        public static void punkte_trapez_parallel_versetzen(variable.punkt p1, variable.punkt p2, variable.punkt p3, variable.punkt p4, variable.punkt mp,
+            double versatz_x, double versatz_y, out variable.punkt p1v, out variable.punkt p2v, out variable.punkt p3v, out variable.punkt p4v) {
             // Edges run p4->p1, p1->p2, p2->p3, p3->p4; each new corner is the intersection of the
             // two edges that meet there, so g1/g2 gives p1v and so on round the shape.
             variable.gerade g1 = new variable.gerade();
@@ -682,13 +685,13 @@ namespace nc_edit {
             g4.Ende = p4;
 
             variable.gerade g1v = new variable.gerade();
-            g1v = geo_math.parallel_versatz_gerade_richtung_mp(g1, seite_x_versatz * bahn_nr, mp);
+            g1v = geo_math.parallel_versatz_gerade_richtung_mp(g1, versatz_x, mp);
             variable.gerade g2v = new variable.gerade();
-            g2v = geo_math.parallel_versatz_gerade_richtung_mp(g2, seite_y_versatz * bahn_nr, mp);
+            g2v = geo_math.parallel_versatz_gerade_richtung_mp(g2, versatz_y, mp);
             variable.gerade g3v = new variable.gerade();
-            g3v = geo_math.parallel_versatz_gerade_richtung_mp(g3, seite_x_versatz * bahn_nr, mp);
+            g3v = geo_math.parallel_versatz_gerade_richtung_mp(g3, versatz_x, mp);
             variable.gerade g4v = new variable.gerade();
-            g4v = geo_math.parallel_versatz_gerade_richtung_mp(g4, seite_y_versatz * bahn_nr, mp);
+            g4v = geo_math.parallel_versatz_gerade_richtung_mp(g4, versatz_y, mp);
 
 
             bool gerade_Eins_ist_Linie;

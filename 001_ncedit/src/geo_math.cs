@@ -197,18 +197,17 @@ namespace nc_edit
                 // shifts. Example: 45 degrees, versatz 1 gives about 0.707 in each axis.
                 double winkel_v = geo_math.winkel_in_rad_aus_zwei_geraden(g1, variable.g_waagerecht);
                 double stellung_x = Math.Abs((Math.Sin(winkel_v))) * versatz;
-                double stellung_y = Math.Abs((Math.Cos(winkel_v))) * versatz;
-                // The side is chosen from the end point's X only, and Y is always increased in
-                // both branches.
+                double stellung_y = Math.Cos(winkel_v) * Math.Sign(Math.Sin(winkel_v)) * versatz;
+                // The side is chosen from the end point's X; Y follows at right angles to g1.
                 if (g1.Ende.X > mp.X)
                 {
-                    rückgabe_gerade.Start.X = g1.Start.X - stellung_y; rückgabe_gerade.Ende.X = g1.Ende.X - stellung_y;
-                    rückgabe_gerade.Start.Y = g1.Start.Y + stellung_x; rückgabe_gerade.Ende.Y = g1.Ende.Y + stellung_x;
+                    rückgabe_gerade.Start.X = g1.Start.X - stellung_x; rückgabe_gerade.Ende.X = g1.Ende.X - stellung_x;
+                    rückgabe_gerade.Start.Y = g1.Start.Y - stellung_y; rückgabe_gerade.Ende.Y = g1.Ende.Y - stellung_y;
                 }
                 else
                 {
-                    rückgabe_gerade.Start.X = g1.Start.X + stellung_y; rückgabe_gerade.Ende.X = g1.Ende.X + stellung_y;
-                    rückgabe_gerade.Start.Y = g1.Start.Y + stellung_x; rückgabe_gerade.Ende.Y = g1.Ende.Y + stellung_x;
+                    rückgabe_gerade.Start.X = g1.Start.X + stellung_x; rückgabe_gerade.Ende.X = g1.Ende.X + stellung_x;
+                    rückgabe_gerade.Start.Y = g1.Start.Y + stellung_y; rückgabe_gerade.Ende.Y = g1.Ende.Y + stellung_y;
                 }
 
                 return rückgabe_gerade;//dass hier kommt die neue gerade raus 
