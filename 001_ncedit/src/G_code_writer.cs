@@ -893,10 +893,10 @@ namespace nc_edit {
                     if (z_runter < z_tief) {
                         z_runter = z_tief;
                     }
-                    // If the reduced height is not above the tool radius this loop is skipped and
-                    // no cut is written at any depth. The clamp below makes the last loop exactly
-                    // hoch; after that m_hoch equals hoch and the loop stops.
-                    for (; m_hoch < hoch;) {
+                    // If the reduced height is below the tool radius this loop is skipped and no
+                    // cut is written at any depth. The clamp below makes the last loop exactly
+                    // hoch, the innen contour; after it the loop stops.
+                    for (; m_hoch <= hoch;) {
                         punkte_langloch(xm, ym, breit, m_hoch, out variable.p1, out variable.p2, out variable.p3, out variable.p4);
 
                         variable.punkte_drehen.px = variable.p1.X;
@@ -927,6 +927,9 @@ namespace nc_edit {
                         nc_kontur_langloch(variable.p1d, variable.p2d, variable.p3d, variable.p4d, feed_xy);
 
                         send_nc(";m_hoch = " + m_hoch.ToString());
+                        if (m_hoch == hoch) {
+                            break;
+                        }
                         m_hoch = m_hoch + wz_d_radius;
                         if (m_hoch > hoch) {
                             m_hoch = hoch;
