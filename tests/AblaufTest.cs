@@ -81,6 +81,17 @@ namespace nc_edit.Tests
         }
 
         [Fact]
+        public void Ueberschrift_nennt_die_gewaehlte_art()
+        {
+            using (var form = Hilfe.neues_form())
+            {
+                form.cb_bearbeitung_art.SelectedIndex = 4;
+
+                Assert.Equal("Bearbeitung  Langloch", form.lb_bearbeit.Text);
+            }
+        }
+
+        [Fact]
         public void Hinzufuegen_speichert_zeile_und_listet_sie()
         {
             using (var form = Hilfe.neues_form())

@@ -106,6 +106,7 @@ namespace nc_edit
             // The index is stored before the display helpers run, so they see the new type. Index
             // -1 (no selection) matches no branch and only repaints.
             variable.bearbeitungs_art = cb_bearbeitung_art.SelectedIndex;
+            lb_bearbeit.Text = "Bearbeitung  " + Convert.ToString(cb_bearbeitung_art.SelectedItem);
 
             if (variable.bearbeitungs_art == 0)  //bohren
                 G_code_bohren.disp_bohren("Bohren");
