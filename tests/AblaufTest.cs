@@ -245,6 +245,41 @@ namespace nc_edit.Tests
             await Assert.ThrowsAnyAsync<Exception>(() => abfrage.CheckVersionAsync(variable.Version, new Uri(datei).AbsoluteUri));
         }
 
+        [Fact]
+        public void Erinnerung_nicht_mehr_zeigen_schaltet_die_pruefung_ab()
+        {
+            using (var form = Hilfe.neues_form())
+            using (var timer = new Timer { Interval = 200 })
+            {
+                variable.update_test = true;
+                string datei = Path.GetTempFileName();
+                File.WriteAllText(datei, "<?xml version=\"1.0\"?><AppInfo><Name>nc-edit</Name><Version>9.0.0</Version><DownloadUrl>x</DownloadUrl></AppInfo>");
+                var abfrage = new UpdateNotification();
+                abfrage.StopShowNotification += (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), form, "UpdateAbfrage_StopShowNotification");
+                // Ticks the box and clicks "Schließen" in the dialog that CheckVersionAsync shows.
+                timer.Tick += (s, e) =>
+                {
+                    foreach (var dialog in Application.OpenForms.OfType<UpdateInfoDialog>().ToArray())
+                    {
+                        dialog.Controls.OfType<CheckBox>().Single().Checked = true;
+                        dialog.Controls.OfType<Button>().Single().PerformClick();
+                    }
+                };
+                timer.Start();
+
+                // The form's synchronization context runs the check's continuation in the message loop.
+                var pruefung = abfrage.CheckVersionAsync(variable.Version, new Uri(datei).AbsoluteUri);
+                while (!pruefung.IsCompleted)
+                    Application.DoEvents();
+                pruefung.GetAwaiter().GetResult();
+                File.Delete(datei);
+
+                Assert.False(variable.update_test);
+                Settings.Default.Reload();
+                Assert.False(Settings.Default.update_test);
+            }
+        }
+
         [Theory]
         [InlineData(0, "30 20")]
         [InlineData(1, "30 20 8")]

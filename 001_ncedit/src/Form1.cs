@@ -823,7 +823,9 @@ namespace nc_edit
 
         private void UpdateAbfrage_StopShowNotification(object sender, EventArgs e)
         {
-
+            variable.update_test = false;
+            Settings.Default.update_test = false;
+            Settings.Default.Save();
         }
 
         /// <summary>

@@ -9,6 +9,7 @@ namespace nc_edit
         static void Main()
         {
             CustomCulture.SetCommaToPoint();
+            variable.update_test = Properties.Settings.Default.update_test;
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             Application.Run(new Form1());

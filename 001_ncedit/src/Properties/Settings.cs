@@ -3,7 +3,8 @@ using System.Configuration;
 namespace nc_edit.Properties
 {
     /// <summary>
-    /// User settings: the last stock and technology values and the last used folders.
+    /// User settings: the last stock and technology values, the last used folders and whether
+    /// the update check runs at start.
     /// </summary>
     public sealed class Settings : ApplicationSettingsBase
     {
@@ -47,5 +48,8 @@ namespace nc_edit.Properties
 
         [UserScopedSetting, DefaultSettingValue("")]
         public string pfad_lese_pg { get { return (string)this["pfad_lese_pg"]; } set { this["pfad_lese_pg"] = value; } }
+
+        [UserScopedSetting, DefaultSettingValue("True")]
+        public bool update_test { get { return (bool)this["update_test"]; } set { this["update_test"] = value; } }
     }
 }
