@@ -16,6 +16,8 @@ namespace nc_edit.Tests
             variable.update_test = false;
             variable.bearbeitung_elemente = new variable.elemente();
             variable.punkte_drehen = new variable.dreh_werte();
+            // Mono resets only the values it has loaded, so one is read first.
+            bool geladen = Settings.Default.update_test;
             Settings.Default.Reset();
             var form = new Form1();
             form.Show();
