@@ -201,6 +201,35 @@ namespace nc_edit.Tests
         }
 
         [Fact]
+        public void Laden_ersetzt_die_elemente()
+        {
+            using (var form = Hilfe.neues_form())
+            using (var timer = new Timer { Interval = 200 })
+            {
+                Hilfe.hinzufuegen(form, 0, "ohne", 10, 1);
+                Hilfe.hinzufuegen(form, 0, "ohne", 30, 3);
+                string datei = Path.GetTempFileName() + ".dat";
+                File.WriteAllLines(datei, new[] { "Kreis", "2", "45", "10", "200", "5", "-1", "-1", "20", "15", "5", "ohne" });
+                // Types the file name into the open dialog and clicks "Open".
+                timer.Tick += (s, e) =>
+                {
+                    foreach (var dialog in Application.OpenForms.Cast<Form>().Where(f => f != form).ToArray())
+                    {
+                        dialog.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.Text == "").Text = datei;
+                        dialog.Controls.OfType<Button>().Single(b => b.Text == "Open").PerformClick();
+                    }
+                };
+                timer.Start();
+
+                form.button6_Click_1(null, EventArgs.Empty);
+                File.Delete(datei);
+
+                Assert.Equal(new object[] { "Kreis" }, form.ListBox1.Items.Cast<object>());
+                Assert.Equal(new[] { ";---Kreis" }, Hilfe.g_code(form).Where(z => z.StartsWith(";---")));
+            }
+        }
+
+        [Fact]
         public void Textfeld_leeren()
         {
             using (var form = Hilfe.neues_form())

@@ -384,8 +384,8 @@ namespace nc_edit
             }
         }
         /// <summary>
-        /// Loads a job file. The list is cleared, but the element array is overwritten from row 0
-        /// only as far as the file reaches. Rows beyond that keep their old contents.
+        /// Loads a job file. The list and the element table are cleared first, so only the
+        /// file's elements remain.
         /// </summary>
         public void button6_Click_1(object sender, EventArgs e)    //Import
         {
@@ -411,6 +411,7 @@ namespace nc_edit
                 // The list is cleared inside the try, so a failing read leaves the elements read
                 // so far in the list.
                 ListBox1.Items.Clear();
+                variable.bearbeitung_elemente = new variable.elemente();
                 // Open the text file using a stream reader.
                 using (StreamReader sr = new StreamReader(ofd_1.FileName))
                 {
