@@ -178,7 +178,7 @@ namespace nc_edit {
                     // every depth pass.
                     for (runden = runden_orginal; runden > 0; runden--) {
                         loops += 1;
-                        send_nc("G00" + wert_to_string3("X", (xm - (zu_stellung * loops))) + wert_to_string3("Y", (ym)));
+                        send_nc("G01" + wert_to_string3("X", (xm - (zu_stellung * loops))) + wert_to_string3("Y", (ym)) + wert_to_string0("F", (feed_xy)));
                         send_nc("G02" + wert_to_string3("X", (xm - (zu_stellung * loops))) + wert_to_string3("Y", (ym)) + wert_to_string3("I", (zu_stellung * loops)) + wert_to_string0("F", (feed_xy)));
                     }
                     loops = 0;
