@@ -79,6 +79,10 @@ namespace nc_edit.Tests
                 var tiefen = Hilfe.g_code(form).Where(z => z.EndsWith("F10") && !z.Contains("Z0.000"));
 
                 Assert.Equal(new[] { "G01 Z-0.500 F10", "G01 Z-1.000 F10", "G01 Z-1.200 F10" }, tiefen);
+
+                // A step of 0, which only a job file can hold, cuts the whole depth at once.
+                variable.bearbeitung_elemente.z_zustell[0] = 0;
+                Assert.Equal(new[] { "G01 Z-1.200 F10" }, Hilfe.g_code(form).Where(z => z.EndsWith("F10") && !z.Contains("Z0.000")));
             }
         }
 

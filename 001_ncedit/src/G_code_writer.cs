@@ -73,11 +73,13 @@ namespace nc_edit {
             double z_freifahr = variable.bearbeitung_elemente.z_frei[array_nummer];
             double z_tief = variable.bearbeitung_elemente.z_tief[array_nummer];
             double z_zustell = variable.bearbeitung_elemente.z_zustell[array_nummer];
+            // A step of 0 cuts the whole depth in one pass.
+            if (z_zustell == 0) { z_zustell = z_tief; }
             double x = variable.bearbeitung_elemente.par_1[array_nummer];
             double y = variable.bearbeitung_elemente.par_2[array_nummer];
 
             // This counting loop only fills loops, which is not used afterwards. With z_tief
-            // positive it runs once; with z_zustell zero and z_tief negative it never ends.
+            // positive it does not run.
             double z_runter = 0;// angefangen bei 0
             int loops = 0;
             loops = 0;
@@ -95,8 +97,7 @@ namespace nc_edit {
             z_runter = 0;
             // Pass rule shared by all shapes: each pass goes z_zustell deeper and the last pass is
             // clamped to z_tief. Example: z_tief -5, z_zustell 2 gives passes at -2, -4, -5. A
-            // z_zustell of 0 keeps z_runter at 0 and the loop never ends unless z_tief is 0, which
-            // emits no pass.
+            // z_tief of 0 emits no pass.
             for (; Math.Abs(z_runter) < Math.Abs(z_tief);) {
                 z_runter = z_runter - Math.Abs(z_zustell);
                 if (z_runter < z_tief) { z_runter = z_tief; }
@@ -116,6 +117,7 @@ namespace nc_edit {
             double z_tief = variable.bearbeitung_elemente.z_tief[array_nummer];
 
             double z_zustell = variable.bearbeitung_elemente.z_zustell[array_nummer];
+            if (z_zustell == 0) { z_zustell = z_tief; }
             double xm = variable.bearbeitung_elemente.par_1[array_nummer];
             double ym = variable.bearbeitung_elemente.par_2[array_nummer];
             double radius = variable.bearbeitung_elemente.par_3[array_nummer];
@@ -219,6 +221,7 @@ namespace nc_edit {
             double z_tief = variable.bearbeitung_elemente.z_tief[array_nummer];
 
             double z_zustell = variable.bearbeitung_elemente.z_zustell[array_nummer];
+            if (z_zustell == 0) { z_zustell = z_tief; }
             double xm = variable.bearbeitung_elemente.par_1[array_nummer];
             double ym = variable.bearbeitung_elemente.par_2[array_nummer];
             double breit = variable.bearbeitung_elemente.par_3[array_nummer];
@@ -438,6 +441,7 @@ namespace nc_edit {
             double z_freifahr = variable.bearbeitung_elemente.z_frei[array_nummer];
             double z_tief = variable.bearbeitung_elemente.z_tief[array_nummer];
             double z_zustell = variable.bearbeitung_elemente.z_zustell[array_nummer];
+            if (z_zustell == 0) { z_zustell = z_tief; }
             double xm = variable.bearbeitung_elemente.par_1[array_nummer];
             double ym = variable.bearbeitung_elemente.par_2[array_nummer];
             double breit_unten = variable.bearbeitung_elemente.par_3[array_nummer];
@@ -757,6 +761,7 @@ namespace nc_edit {
             double z_freifahr = variable.bearbeitung_elemente.z_frei[array_nummer];
             double z_tief = variable.bearbeitung_elemente.z_tief[array_nummer];
             double z_zustell = variable.bearbeitung_elemente.z_zustell[array_nummer];
+            if (z_zustell == 0) { z_zustell = z_tief; }
             double xm = variable.bearbeitung_elemente.par_1[array_nummer];
             double ym = variable.bearbeitung_elemente.par_2[array_nummer];
             double breit = variable.bearbeitung_elemente.par_3[array_nummer];
