@@ -128,6 +128,9 @@ namespace nc_edit.Tests
             geo_math.finde_schnittpunkt(p(0, 0), p(2, 0), p(0, 1), p(2, 1), out linien, out strecken, out s, out n1, out n2);
             Assert.False(linien || strecken);
             Assert.True(double.IsNaN(s.X) && double.IsNaN(s.Y));
+
+            geo_math.finde_schnittpunkt(p(0, 0), p(2, 0), p(3, 0), p(5, 0), out linien, out strecken, out s, out n1, out n2);
+            Assert.False(linien || strecken);
         }
 
         [Fact]

@@ -36,13 +36,13 @@ namespace nc_edit
             // Solve for t1 and t2
             double denominator = dy12 * dx34 - dx12 * dy34;
             // A denominator of exactly zero gives infinity, or NaN when the numerator is also
-            // zero; only infinity is caught below, so coincident lines go on with NaN results.
+            // zero (the lines coincide); both are caught below.
             double t1 =
                 ((p1.X - p3.X) * dy34 + (p3.Y - p1.Y) * dx34)
                     / denominator;
             // For parallel lines all outputs are NaN, so callers must check lines_intersect before
             // using any point.
-            if (double.IsInfinity(t1))
+            if (double.IsInfinity(t1) || double.IsNaN(t1))
             {
                 // The lines are parallel (or close enough to it).
                 lines_intersect = false;
