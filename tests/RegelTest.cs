@@ -209,6 +209,7 @@ namespace nc_edit.Tests
                     form.cb_mit_Feld1.Checked = false;
                     Assert.Equal(0.5f, variable.screen_scale);
                     Assert.Equal(20, form.lb_technik.Left);
+                    Assert.Equal(310 + 7, form.lb_meine_bearbeitung.Left - form.label_mat.Left);
 
                     variable.screen_breite = 925 * 2;
                     variable.screen_höhe = 681 * 3;

@@ -230,9 +230,8 @@ namespace nc_edit.GraphicsDisplay
             velrotro_my_Form1.lb_bearbeit.Text = "Bearbeitung  " + Convert.ToString(velrotro_my_Form1.cb_bearbeitung_art.SelectedItem);
 
             velrotro_my_Form1.lb_meine_bearbeitung.Top = velrotro_my_Form1.label_mat.Top;
-            // This offset is added without the screen scale, unlike the matching frame width used
-            // at line 94.
-            velrotro_my_Form1.lb_meine_bearbeitung.Left = velrotro_my_Form1.label_mat.Left + 621 + 15;
+            // The column starts 15 right of the 621 wide frame of the left column, both scaled.
+            velrotro_my_Form1.lb_meine_bearbeitung.Left = velrotro_my_Form1.label_mat.Left + (int)(621 * variable.screen_scale) + (int)(15 * variable.screen_scale);
             velrotro_my_Form1.lb_meine_bearbeitung.Text = "meine Bearbeitung  ";
 
             velrotro_my_Form1.lb_art_der_bearbeitung.Top = (int)(40 * variable.screen_scale);
