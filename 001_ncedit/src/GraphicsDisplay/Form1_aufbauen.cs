@@ -497,7 +497,7 @@ namespace nc_edit.GraphicsDisplay
             var_x += Convert.ToInt32(velrotro_zugriff_Form1.numeric_par_1.Value) * konstanten.disp_window_sacale * variable.screen_scale;
 
             //Startposition + korrektur Zeichnung + Form1 Verschiebung
-            var_y = 40 * variable.screen_scale + 440 * variable.screen_scale + Convert.ToInt32(konstanten.MF70_Verfahweg_y) * konstanten.disp_window_sacale * variable.screen_scale;
+            var_y = 40 * variable.screen_scale + konstanten.bett_y + Convert.ToInt32(konstanten.MF70_Verfahweg_y) * konstanten.disp_window_sacale * variable.screen_scale;
             var_y -= Convert.ToInt32(velrotro_zugriff_Form1.numeric_par_2.Value) * konstanten.disp_window_sacale * variable.screen_scale;
 
             // Neues Kreuz  zum Element hinzufügen
@@ -519,7 +519,7 @@ namespace nc_edit.GraphicsDisplay
             var_x += Convert.ToInt32(velrotro_zugriff_Form1.numeric_par_1.Value) * konstanten.disp_window_sacale * variable.screen_scale;
 
             //Startposition + korrektur Zeichnung + Form1 Verschiebung
-            var_y = 40 * variable.screen_scale + 440 * variable.screen_scale + Convert.ToInt32(konstanten.MF70_Verfahweg_y) * konstanten.disp_window_sacale * variable.screen_scale;
+            var_y = 40 * variable.screen_scale + konstanten.bett_y + Convert.ToInt32(konstanten.MF70_Verfahweg_y) * konstanten.disp_window_sacale * variable.screen_scale;
             var_y -= Convert.ToInt32(velrotro_zugriff_Form1.numeric_par_2.Value) * konstanten.disp_window_sacale * variable.screen_scale;
 
             //radius
@@ -545,7 +545,7 @@ namespace nc_edit.GraphicsDisplay
             var_x += Convert.ToInt32(velrotro_zugriff_Form1.numeric_par_1.Value) * konstanten.disp_window_sacale * variable.screen_scale;
 
             //Startposition + korrektur Zeichnung + Form1 Verschiebung
-            var_y = 40 * variable.screen_scale + 440 * variable.screen_scale + Convert.ToInt32(konstanten.MF70_Verfahweg_y) * konstanten.disp_window_sacale * variable.screen_scale;
+            var_y = 40 * variable.screen_scale + konstanten.bett_y + Convert.ToInt32(konstanten.MF70_Verfahweg_y) * konstanten.disp_window_sacale * variable.screen_scale;
             var_y -= Convert.ToInt32(velrotro_zugriff_Form1.numeric_par_2.Value) * konstanten.disp_window_sacale * variable.screen_scale;
 
             //breite
