@@ -922,6 +922,7 @@ namespace nc_edit
             int x = TextRenderer.MeasureText("Werkstück", font).Width;
             g.DrawString("Werkstück", font, brush2, (int)width - x, (pictureBox1.Height - (int)height1 + 1));
             brush2.Dispose();
+            font.Dispose();
         }
 
         public void ZeichneCursorUndDerzeitigesGeoObjekt(Graphics g)

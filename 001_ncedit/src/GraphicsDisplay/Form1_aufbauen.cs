@@ -606,6 +606,7 @@ namespace nc_edit.GraphicsDisplay
             // axis and the box is twice the radius. Center 100,100 with r 10 gives the box
             // 90,90,20,20.
             GraphicObj.DrawEllipse(myPen, mitte_x - radius, mitte_y - radius, radius * 2, radius * 2);
+            myPen.Dispose();
         }
     } // class
 }//namespace

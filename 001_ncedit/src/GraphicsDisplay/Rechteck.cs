@@ -38,6 +38,7 @@ namespace nc_edit.GraphicsDisplay
         {
             Pen pen = new Pen(Farbe, 1);
             GraphicObj.DrawLine(pen, start_x, start_y, end_x, end_y);
+            pen.Dispose();
         }
     }
 }
