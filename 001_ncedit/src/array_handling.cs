@@ -250,6 +250,9 @@ namespace nc_edit
                         variable.bearbeitung_elemente.par_5[number] = variable.bearbeitung_elemente.par_5[number + 1];
                         variable.bearbeitung_elemente.par_6[number] = variable.bearbeitung_elemente.par_6[number + 1];
                         variable.bearbeitung_elemente.par_7[number] = variable.bearbeitung_elemente.par_7[number + 1];
+                        variable.bearbeitung_elemente.par_8[number] = variable.bearbeitung_elemente.par_8[number + 1];
+                        variable.bearbeitung_elemente.par_9[number] = variable.bearbeitung_elemente.par_9[number + 1];
+                        variable.bearbeitung_elemente.nummer[number] = variable.bearbeitung_elemente.nummer[number + 1];
                         variable.bearbeitung_elemente.bahn_korrektur[number] = variable.bearbeitung_elemente.bahn_korrektur[number + 1];
                         // The list is rebuilt after each shifted row, so for a deletion near the
                         // top it is rebuilt once for each following row.
