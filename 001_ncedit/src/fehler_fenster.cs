@@ -129,9 +129,8 @@ namespace nc_edit
 		{
 			hole_bohren_daten();
 
-			// Only the upper edges are tested: a coordinate equal to the material size counts as
-			// on the edge, and negative coordinates pass.
-			if (mitte_x >= material_x || mitte_y >= material_y)
+			// A coordinate of 0 or equal to the material size counts as on the edge.
+			if (mitte_x >= material_x || mitte_y >= material_y || mitte_x <= 0 || mitte_y <= 0)
 			{
 				var msg_box = new velrotro_msg_box(
 											"Meldung aus: " + variable.Name + " " + variable.Version,
