@@ -577,7 +577,7 @@ namespace nc_edit {
                         }
                         // Fräsradius ist länger als die kürze Seite
                         // nur Mittelpunkt fräsen
-                        if (Math.Abs(variable.p2v.X - variable.p2v.X) > Math.Abs(variable.p2.X - variable.p1.X)) {
+                        if (Math.Abs(variable.p2v.X - variable.p1v.X) > Math.Abs(variable.p2.X - variable.p1.X)) {
                             nochmal = 0;
                         }
 
