@@ -886,10 +886,10 @@ namespace nc_edit
         private void pictureBox1_Paint(object sender, PaintEventArgs e)
         {
             Graphics g = e.Graphics;
-            // Millimetres times disp_window_sacale times screen_scale give pixels. Y is flipped
+            // Millimetres times disp_window_scale times screen_scale give pixels. Y is flipped
             // because picture y grows downward while workpiece Y grows upward, so Y 0 is the
             // bottom edge.
-            int height = pictureBox1.Size.Height - (int)(((float)numeric_mat_y.Value * konstanten.disp_window_sacale)*variable.screen_scale);
+            int height = pictureBox1.Size.Height - (int)(((float)numeric_mat_y.Value * konstanten.disp_window_scale)*variable.screen_scale);
 
             ZeichneWerkstueck(g, height);
             ZeichneCursorUndDerzeitigesGeoObjekt(g);
@@ -904,13 +904,13 @@ namespace nc_edit
         {
             float screen_scale = variable.screen_scale;
             float Maschinebett_y = konstanten.bett_y * variable.screen_scale;
-            float bett_height = Convert.ToInt32(konstanten.MF70_Verfahweg_y - 2) * konstanten.disp_window_sacale * variable.screen_scale;
+            float bett_height = Convert.ToInt32(konstanten.MF70_Verfahweg_y - 2) * konstanten.disp_window_scale * variable.screen_scale;
             // Convert.ToInt32 rounds the stock size to whole millimetres, halves to even: 100.5
             // becomes 100 and 101.5 becomes 102.
             float temp1 = Convert.ToInt32(numeric_mat_x.Value);
-            float width = temp1 * konstanten.disp_window_sacale * variable.screen_scale;
+            float width = temp1 * konstanten.disp_window_scale * variable.screen_scale;
             float temp3 = Convert.ToInt32(numeric_mat_y.Value);
-            float height1 = temp3 * konstanten.disp_window_sacale * variable.screen_scale;
+            float height1 = temp3 * konstanten.disp_window_scale * variable.screen_scale;
 
             Brush brush1 = new SolidBrush(Color.Black);
             g.FillRectangle(brush1, 0, pictureBox1.Height - (int)height1, (int)width, (int)height1);       //Material
@@ -929,8 +929,8 @@ namespace nc_edit
         {
             // With a combined factor of 3 and a preview 255 pixels high, X 10 maps to 30 and Y 12
             // maps to 255 − 36 = 219.
-            int cursor_x = (int)(((float)numeric_par_1.Value * konstanten.disp_window_sacale) * variable.screen_scale);
-            int cursor_y = pictureBox1.Height - (int)(((float)numeric_par_2.Value * konstanten.disp_window_sacale) * variable.screen_scale);
+            int cursor_x = (int)(((float)numeric_par_1.Value * konstanten.disp_window_scale) * variable.screen_scale);
+            int cursor_y = pictureBox1.Height - (int)(((float)numeric_par_2.Value * konstanten.disp_window_scale) * variable.screen_scale);
             zeichnen.zeichne_cursor(g, cursor_x, cursor_y, (int)(15 * variable.screen_scale), Color.LightCyan);
 
             if (cb_bearbeitung_art.SelectedIndex == 0)      //bohren
@@ -940,9 +940,9 @@ namespace nc_edit
 
             if (cb_bearbeitung_art.SelectedIndex == 1)      //kreis
             {
-                float m_x = ((float)numeric_par_1.Value * konstanten.disp_window_sacale) * variable.screen_scale;
-                float m_y = (pictureBox1.Height - ((float)numeric_par_2.Value * konstanten.disp_window_sacale) * variable.screen_scale);
-                float radi = ((float)numeric_par_3.Value * konstanten.disp_window_sacale) * variable.screen_scale;
+                float m_x = ((float)numeric_par_1.Value * konstanten.disp_window_scale) * variable.screen_scale;
+                float m_y = (pictureBox1.Height - ((float)numeric_par_2.Value * konstanten.disp_window_scale) * variable.screen_scale);
+                float radi = ((float)numeric_par_3.Value * konstanten.disp_window_scale) * variable.screen_scale;
                 zeichnen.ZeichneKreis(g, m_x, m_y, radi, Color.Yellow);
             }
 
@@ -951,16 +951,16 @@ namespace nc_edit
                 // The shape helpers take millimetres and scale themselves, so Y is flipped in
                 // millimetres: preview height divided by the factor, minus Y. With 255 pixels and
                 // a factor of 3 that is 85 − 12 = 73.
-                zeichnen.ZeichneRechteckMitte(g, (double)numeric_par_1.Value, (pictureBox1.Height / (konstanten.disp_window_sacale * variable.screen_scale) - (double)numeric_par_2.Value), (double)numeric_par_3.Value, (double)numeric_par_5.Value, (double)numeric_par_6.Value, Color.Yellow);
+                zeichnen.ZeichneRechteckMitte(g, (double)numeric_par_1.Value, (pictureBox1.Height / (konstanten.disp_window_scale * variable.screen_scale) - (double)numeric_par_2.Value), (double)numeric_par_3.Value, (double)numeric_par_5.Value, (double)numeric_par_6.Value, Color.Yellow);
             }
 
             if (cb_bearbeitung_art.SelectedIndex == 3)      //Trapez
             {
-                zeichnen.ZeichneTrapezMitte(g, (double)numeric_par_1.Value, (pictureBox1.Height / (konstanten.disp_window_sacale * variable.screen_scale) - (double)numeric_par_2.Value), (double)numeric_par_3.Value, (double)numeric_par_4.Value, (double)numeric_par_5.Value, (double)numeric_par_6.Value, Color.Yellow);
+                zeichnen.ZeichneTrapezMitte(g, (double)numeric_par_1.Value, (pictureBox1.Height / (konstanten.disp_window_scale * variable.screen_scale) - (double)numeric_par_2.Value), (double)numeric_par_3.Value, (double)numeric_par_4.Value, (double)numeric_par_5.Value, (double)numeric_par_6.Value, Color.Yellow);
             }
             if (cb_bearbeitung_art.SelectedIndex == 4)      //Langloch
             {
-                zeichnen.ZeichneLanglochMitte(g, (double)numeric_par_1.Value, (pictureBox1.Height / (konstanten.disp_window_sacale * variable.screen_scale) - (double)numeric_par_2.Value), (double)numeric_par_3.Value, (double)numeric_par_5.Value, (double)numeric_par_6.Value, Color.Yellow);
+                zeichnen.ZeichneLanglochMitte(g, (double)numeric_par_1.Value, (pictureBox1.Height / (konstanten.disp_window_scale * variable.screen_scale) - (double)numeric_par_2.Value), (double)numeric_par_3.Value, (double)numeric_par_5.Value, (double)numeric_par_6.Value, Color.Yellow);
             }
         }
 
@@ -982,15 +982,15 @@ namespace nc_edit
                         double par2 = variable.bearbeitung_elemente.par_2[i];
                         // Stored holes are rounded to whole millimetres before scaling (10.4 → 10,
                         // 10.5 → 10, 11.5 → 12). The live cursor uses the exact value instead.
-                        float cursor_x = ((Convert.ToInt32(par1)) * konstanten.disp_window_sacale * variable.screen_scale);    //Bohrung
-                        float cursor_y = (pictureBox1.Height - (Convert.ToInt32(par2)) * konstanten.disp_window_sacale * variable.screen_scale);         //Bohrung
+                        float cursor_x = ((Convert.ToInt32(par1)) * konstanten.disp_window_scale * variable.screen_scale);    //Bohrung
+                        float cursor_y = (pictureBox1.Height - (Convert.ToInt32(par2)) * konstanten.disp_window_scale * variable.screen_scale);         //Bohrung
                         zeichnen.zeichne_kreuz(g, (int)cursor_x, (int)cursor_y, (int)(15 * variable.screen_scale), Color.Red);
                     }
 
                     if (variable.bearbeitung_elemente.art[i] == "Kreis")
                     {
                         // Circle: centre par_1/par_2 and radius par_3, all scaled to pixels here.
-                        zeichnen.ZeichneKreis(g, (float)(variable.bearbeitung_elemente.par_1[i] * konstanten.disp_window_sacale * variable.screen_scale), (float)(pictureBox1.Height - variable.bearbeitung_elemente.par_2[i] * konstanten.disp_window_sacale * variable.screen_scale), (float)(variable.bearbeitung_elemente.par_3[i] * konstanten.disp_window_sacale * variable.screen_scale), Color.Red);
+                        zeichnen.ZeichneKreis(g, (float)(variable.bearbeitung_elemente.par_1[i] * konstanten.disp_window_scale * variable.screen_scale), (float)(pictureBox1.Height - variable.bearbeitung_elemente.par_2[i] * konstanten.disp_window_scale * variable.screen_scale), (float)(variable.bearbeitung_elemente.par_3[i] * konstanten.disp_window_scale * variable.screen_scale), Color.Red);
                     }
 
                     if (variable.bearbeitung_elemente.art[i] == "Rechteck")
@@ -998,7 +998,7 @@ namespace nc_edit
                         zeichnen.ZeichneRechteckMitte(
                             g,
                             variable.bearbeitung_elemente.par_1[i],
-                            (pictureBox1.Height / (konstanten.disp_window_sacale * variable.screen_scale) - (double)variable.bearbeitung_elemente.par_2[i]),
+                            (pictureBox1.Height / (konstanten.disp_window_scale * variable.screen_scale) - (double)variable.bearbeitung_elemente.par_2[i]),
                             variable.bearbeitung_elemente.par_3[i],
                             variable.bearbeitung_elemente.par_5[i],
                             variable.bearbeitung_elemente.par_6[i],
@@ -1009,7 +1009,7 @@ namespace nc_edit
                         zeichnen.ZeichneTrapezMitte(
                             g,
                             variable.bearbeitung_elemente.par_1[i],
-                            pictureBox1.Height / (konstanten.disp_window_sacale * variable.screen_scale) - (double)variable.bearbeitung_elemente.par_2[i],
+                            pictureBox1.Height / (konstanten.disp_window_scale * variable.screen_scale) - (double)variable.bearbeitung_elemente.par_2[i],
                             variable.bearbeitung_elemente.par_3[i],
                             variable.bearbeitung_elemente.par_4[i],
                             variable.bearbeitung_elemente.par_5[i],
@@ -1021,7 +1021,7 @@ namespace nc_edit
                         zeichnen.ZeichneLanglochMitte(
                             g,
                             variable.bearbeitung_elemente.par_1[i],
-                            (pictureBox1.Height / (konstanten.disp_window_sacale * variable.screen_scale)) - (double)variable.bearbeitung_elemente.par_2[i],
+                            (pictureBox1.Height / (konstanten.disp_window_scale * variable.screen_scale)) - (double)variable.bearbeitung_elemente.par_2[i],
                             variable.bearbeitung_elemente.par_3[i],
                             variable.bearbeitung_elemente.par_5[i],
                             variable.bearbeitung_elemente.par_6[i],

@@ -125,18 +125,18 @@ namespace nc_edit
 				}
 
 
-				double max_lenght;
+				double max_length;
 				if (max_hoch > max_breit)
 				{
-					max_lenght = max_hoch;
+					max_length = max_hoch;
 				}
 				else
 				{
-					max_lenght = max_breit;
+					max_length = max_breit;
 				}
 				// Truncation drops the part of a path. Example: heights 20 and 10, widths 30 and
 				// 12, distanz 4 gives max(10, 15) = 15, and 15 / 4 = 3.75 becomes 3.
-				var max_bahnen = (int)System.Math.Truncate(max_lenght / distanz);
+				var max_bahnen = (int)System.Math.Truncate(max_length / distanz);
 
 				return max_bahnen;
 			}

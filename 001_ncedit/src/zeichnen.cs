@@ -92,7 +92,7 @@ namespace nc_edit
         static PointF punkt_auf_schirm(double xm, double ym, double dx, double dy, double winkel)
         {
             double w = geo_math.grad_in_rad(winkel);
-            double faktor = konstanten.disp_window_sacale * variable.screen_scale;
+            double faktor = konstanten.disp_window_scale * variable.screen_scale;
             double x = xm + dx * Math.Cos(w) - dy * Math.Sin(w);
             double y = ym - (dx * Math.Sin(w) + dy * Math.Cos(w));
             return new PointF((float)(x * faktor), (float)(y * faktor));

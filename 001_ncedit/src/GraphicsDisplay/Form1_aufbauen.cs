@@ -24,8 +24,8 @@ namespace nc_edit.GraphicsDisplay
             float var_bett_x = 40 * variable.screen_scale;
             // The bed size is the travel in mm times the display factor times the screen scale.
             // The Y travel gets 2 extra mm before scaling.
-            float var_bed_x = Convert.ToInt32(konstanten.MF70_Verfahweg_x) * konstanten.disp_window_sacale * variable.screen_scale;
-            float var_bed_y = Convert.ToInt32(konstanten.MF70_Verfahweg_y + 2) * konstanten.disp_window_sacale * variable.screen_scale;
+            float var_bed_x = Convert.ToInt32(konstanten.MF70_Verfahweg_x) * konstanten.disp_window_scale * variable.screen_scale;
+            float var_bed_y = Convert.ToInt32(konstanten.MF70_Verfahweg_y + 2) * konstanten.disp_window_scale * variable.screen_scale;
 
 
             // The caption sits 40 scaled plus bett_y minus 32 scaled down. bett_y itself is not
@@ -494,11 +494,11 @@ namespace nc_edit.GraphicsDisplay
 
             //Startposition + korrektur Zeichnung + Form1 Verschiebung + Parameter
             var_x = 40 * variable.screen_scale - 20 * variable.screen_scale;
-            var_x += Convert.ToInt32(velrotro_zugriff_Form1.numeric_par_1.Value) * konstanten.disp_window_sacale * variable.screen_scale;
+            var_x += Convert.ToInt32(velrotro_zugriff_Form1.numeric_par_1.Value) * konstanten.disp_window_scale * variable.screen_scale;
 
             //Startposition + korrektur Zeichnung + Form1 Verschiebung
-            var_y = 40 * variable.screen_scale + konstanten.bett_y + Convert.ToInt32(konstanten.MF70_Verfahweg_y) * konstanten.disp_window_sacale * variable.screen_scale;
-            var_y -= Convert.ToInt32(velrotro_zugriff_Form1.numeric_par_2.Value) * konstanten.disp_window_sacale * variable.screen_scale;
+            var_y = 40 * variable.screen_scale + konstanten.bett_y + Convert.ToInt32(konstanten.MF70_Verfahweg_y) * konstanten.disp_window_scale * variable.screen_scale;
+            var_y -= Convert.ToInt32(velrotro_zugriff_Form1.numeric_par_2.Value) * konstanten.disp_window_scale * variable.screen_scale;
 
             // Neues Kreuz  zum Element hinzufügen
             Kreuz kreuz = new Kreuz(velrotro_zugriff_Form1.CreateGraphics(), (int)var_x, (int)var_y, (int)(15 * variable.screen_scale), Color.Red);
@@ -516,14 +516,14 @@ namespace nc_edit.GraphicsDisplay
 
             //Startposition + korrektur Zeichnung + Form1 Verschiebung + Parameter
             var_x = 40 * variable.screen_scale - 20 * variable.screen_scale;
-            var_x += Convert.ToInt32(velrotro_zugriff_Form1.numeric_par_1.Value) * konstanten.disp_window_sacale * variable.screen_scale;
+            var_x += Convert.ToInt32(velrotro_zugriff_Form1.numeric_par_1.Value) * konstanten.disp_window_scale * variable.screen_scale;
 
             //Startposition + korrektur Zeichnung + Form1 Verschiebung
-            var_y = 40 * variable.screen_scale + konstanten.bett_y + Convert.ToInt32(konstanten.MF70_Verfahweg_y) * konstanten.disp_window_sacale * variable.screen_scale;
-            var_y -= Convert.ToInt32(velrotro_zugriff_Form1.numeric_par_2.Value) * konstanten.disp_window_sacale * variable.screen_scale;
+            var_y = 40 * variable.screen_scale + konstanten.bett_y + Convert.ToInt32(konstanten.MF70_Verfahweg_y) * konstanten.disp_window_scale * variable.screen_scale;
+            var_y -= Convert.ToInt32(velrotro_zugriff_Form1.numeric_par_2.Value) * konstanten.disp_window_scale * variable.screen_scale;
 
             //radius
-            var_r = Convert.ToInt32(velrotro_zugriff_Form1.numeric_par_3.Value) * konstanten.disp_window_sacale * variable.screen_scale;
+            var_r = Convert.ToInt32(velrotro_zugriff_Form1.numeric_par_3.Value) * konstanten.disp_window_scale * variable.screen_scale;
 
             // Neuen KREIS zur Liste hinzufügen
             Kreis kreis = new Kreis(velrotro_zugriff_Form1.CreateGraphics(), (int)var_x, (int)var_y, (int)var_r, Color.Red);
@@ -542,17 +542,17 @@ namespace nc_edit.GraphicsDisplay
 
             //Startposition + korrektur Zeichnung + Form1 Verschiebung + Parameter
             var_x = 40 * variable.screen_scale - 20 * variable.screen_scale;
-            var_x += Convert.ToInt32(velrotro_zugriff_Form1.numeric_par_1.Value) * konstanten.disp_window_sacale * variable.screen_scale;
+            var_x += Convert.ToInt32(velrotro_zugriff_Form1.numeric_par_1.Value) * konstanten.disp_window_scale * variable.screen_scale;
 
             //Startposition + korrektur Zeichnung + Form1 Verschiebung
-            var_y = 40 * variable.screen_scale + konstanten.bett_y + Convert.ToInt32(konstanten.MF70_Verfahweg_y) * konstanten.disp_window_sacale * variable.screen_scale;
-            var_y -= Convert.ToInt32(velrotro_zugriff_Form1.numeric_par_2.Value) * konstanten.disp_window_sacale * variable.screen_scale;
+            var_y = 40 * variable.screen_scale + konstanten.bett_y + Convert.ToInt32(konstanten.MF70_Verfahweg_y) * konstanten.disp_window_scale * variable.screen_scale;
+            var_y -= Convert.ToInt32(velrotro_zugriff_Form1.numeric_par_2.Value) * konstanten.disp_window_scale * variable.screen_scale;
 
             //breite
-            var_b = Convert.ToInt32(velrotro_zugriff_Form1.numeric_par_3.Value) * konstanten.disp_window_sacale * variable.screen_scale;
+            var_b = Convert.ToInt32(velrotro_zugriff_Form1.numeric_par_3.Value) * konstanten.disp_window_scale * variable.screen_scale;
 
             //hohe
-            var_h = Convert.ToInt32(velrotro_zugriff_Form1.numeric_par_4.Value) * konstanten.disp_window_sacale * variable.screen_scale;
+            var_h = Convert.ToInt32(velrotro_zugriff_Form1.numeric_par_4.Value) * konstanten.disp_window_scale * variable.screen_scale;
 
 
             // Neues Rechteck zur Liste hinzufügen
