@@ -93,7 +93,7 @@ namespace nc_edit
         }
         public static double rad_in_grad(double wert)
         {
-            return wert * 180.0 / 3.1415926535897932384626433832795;
+            return wert * 180.0 / Math.PI;
         }
         /// <summary>
         /// Atan covers only -90 to 90 degrees, so the quadrant is corrected from the point signs to
@@ -122,10 +122,10 @@ namespace nc_edit
             double dWinkel;
             dWinkel = (Math.Atan((_p1y - _mpy) / (_p1x - _mpx)));
 
-            if ((_p1x < _mpx) && (_p1y >= _mpy)) { dWinkel += 3.1415926535897932384626433832795; }
-            if ((_p1x < _mpx) && (_p1y < _mpy)) { dWinkel += 3.1415926535897932384626433832795; }
+            if ((_p1x < _mpx) && (_p1y >= _mpy)) { dWinkel += Math.PI; }
+            if ((_p1x < _mpx) && (_p1y < _mpy)) { dWinkel += Math.PI; }
 
-            if ((_p1x >= _mpx) && (_p1y < _mpy)) { dWinkel += 2 * 3.1415926535897932384626433832795; }
+            if ((_p1x >= _mpx) && (_p1y < _mpy)) { dWinkel += 2 * Math.PI; }
 
             return dWinkel;
         }
