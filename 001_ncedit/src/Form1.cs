@@ -998,7 +998,7 @@ namespace nc_edit
                         zeichnen.ZeichneRechteckMitte(
                             g,
                             variable.bearbeitung_elemente.par_1[i],
-                            (pictureBox1.Height / (konstanten.disp_window_scale * variable.screen_scale) - (double)variable.bearbeitung_elemente.par_2[i]),
+                            (pictureBox1.Height / (konstanten.disp_window_scale * variable.screen_scale) - variable.bearbeitung_elemente.par_2[i]),
                             variable.bearbeitung_elemente.par_3[i],
                             variable.bearbeitung_elemente.par_5[i],
                             variable.bearbeitung_elemente.par_6[i],
@@ -1009,7 +1009,7 @@ namespace nc_edit
                         zeichnen.ZeichneTrapezMitte(
                             g,
                             variable.bearbeitung_elemente.par_1[i],
-                            pictureBox1.Height / (konstanten.disp_window_scale * variable.screen_scale) - (double)variable.bearbeitung_elemente.par_2[i],
+                            pictureBox1.Height / (konstanten.disp_window_scale * variable.screen_scale) - variable.bearbeitung_elemente.par_2[i],
                             variable.bearbeitung_elemente.par_3[i],
                             variable.bearbeitung_elemente.par_4[i],
                             variable.bearbeitung_elemente.par_5[i],
@@ -1021,7 +1021,7 @@ namespace nc_edit
                         zeichnen.ZeichneLanglochMitte(
                             g,
                             variable.bearbeitung_elemente.par_1[i],
-                            (pictureBox1.Height / (konstanten.disp_window_scale * variable.screen_scale)) - (double)variable.bearbeitung_elemente.par_2[i],
+                            (pictureBox1.Height / (konstanten.disp_window_scale * variable.screen_scale)) - variable.bearbeitung_elemente.par_2[i],
                             variable.bearbeitung_elemente.par_3[i],
                             variable.bearbeitung_elemente.par_5[i],
                             variable.bearbeitung_elemente.par_6[i],

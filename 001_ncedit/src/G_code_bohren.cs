@@ -25,8 +25,8 @@ namespace nc_edit
         /// </summary>
         public static void disp_bohren_init()
         {
-            oki_zugriff_Form1.numeric_par_1.Value = (decimal)0.0;
-            oki_zugriff_Form1.numeric_par_2.Value = (decimal)0.0;
+            oki_zugriff_Form1.numeric_par_1.Value = 0;
+            oki_zugriff_Form1.numeric_par_2.Value = 0;
             // Convert.ToInt32 rounds the travel limit to a whole number here, while disp_bohren
             // assigns it directly, so the two caps can differ by a fraction.
             oki_zugriff_Form1.numeric_par_1.Maximum = Convert.ToInt32(konstanten.MF70_Verfahweg_x);
