@@ -902,15 +902,10 @@ namespace nc_edit
         /// </summary>
         private void ZeichneWerkstueck(Graphics g, int height)
         {
-            float screen_scale = variable.screen_scale;
-            float Maschinebett_y = konstanten.bett_y * variable.screen_scale;
-            float bett_height = Convert.ToInt32(konstanten.MF70_Verfahweg_y - 2) * konstanten.disp_window_scale * variable.screen_scale;
             // Convert.ToInt32 rounds the stock size to whole millimetres, halves to even: 100.5
             // becomes 100 and 101.5 becomes 102.
-            float temp1 = Convert.ToInt32(numeric_mat_x.Value);
-            float width = temp1 * konstanten.disp_window_scale * variable.screen_scale;
-            float temp3 = Convert.ToInt32(numeric_mat_y.Value);
-            float height1 = temp3 * konstanten.disp_window_scale * variable.screen_scale;
+            float width = Convert.ToInt32(numeric_mat_x.Value) * konstanten.disp_window_scale * variable.screen_scale;
+            float height1 = Convert.ToInt32(numeric_mat_y.Value) * konstanten.disp_window_scale * variable.screen_scale;
 
             Brush brush1 = new SolidBrush(Color.Black);
             g.FillRectangle(brush1, 0, pictureBox1.Height - (int)height1, (int)width, (int)height1);       //Material

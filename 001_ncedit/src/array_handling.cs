@@ -28,11 +28,9 @@ namespace nc_edit
         {
             // Appends the previous row index to nummer_2 and then drops the oldest entry, so the
             // list keeps its prior length. Example: with nummer_2 = [3, 4] and zeile = 7, it
-            // becomes [3, 4, 6], weg is 3, and the result is [4, 6]. If nummer_2 was empty, it is
-            // empty again afterwards.
+            // becomes [3, 4, 6], and the result is [4, 6]. If nummer_2 was empty, it is empty
+            // again afterwards.
             variable.bearbeitung_elemente.nummer_2.Add(zeile - 1);
-            int bear_anz = variable.bearbeitung_elemente.nummer_2.Count;
-            int weg = variable.bearbeitung_elemente.nummer_2[0];
             variable.bearbeitung_elemente.nummer_2.RemoveAt(0);
 
             // The row stores its own index, which the move methods carry along when rows are
@@ -163,7 +161,6 @@ namespace nc_edit
                 oki_zugriff_Form1.numeric_par_2.Value = (decimal)variable.bearbeitung_elemente.par_2[zeile];
                 oki_zugriff_Form1.numeric_par_3.Value = (decimal)variable.bearbeitung_elemente.par_3[zeile];
                 oki_zugriff_Form1.numeric_par_4.Value = (decimal)variable.last_par_4;
-                oki_zugriff_Form1.numeric_par_5.Value = (decimal)variable.last_par_5;
                 oki_zugriff_Form1.numeric_par_5.Value = (decimal)variable.last_par_5;
                 oki_zugriff_Form1.numeric_par_6.Value = (decimal)variable.last_par_6;
                 oki_zugriff_Form1.numeric_par_7.Value = (decimal)variable.last_par_7;
