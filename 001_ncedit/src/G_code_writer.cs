@@ -688,14 +688,10 @@ namespace nc_edit {
             g4.Start = p3;
             g4.Ende = p4;
 
-            variable.gerade g1v = new variable.gerade();
-            g1v = geo_math.parallel_versatz_gerade_richtung_mp(g1, versatz_x, mp);
-            variable.gerade g2v = new variable.gerade();
-            g2v = geo_math.parallel_versatz_gerade_richtung_mp(g2, versatz_y, mp);
-            variable.gerade g3v = new variable.gerade();
-            g3v = geo_math.parallel_versatz_gerade_richtung_mp(g3, versatz_x, mp);
-            variable.gerade g4v = new variable.gerade();
-            g4v = geo_math.parallel_versatz_gerade_richtung_mp(g4, versatz_y, mp);
+            variable.gerade g1v = geo_math.parallel_versatz_gerade_richtung_mp(g1, versatz_x, mp);
+            variable.gerade g2v = geo_math.parallel_versatz_gerade_richtung_mp(g2, versatz_y, mp);
+            variable.gerade g3v = geo_math.parallel_versatz_gerade_richtung_mp(g3, versatz_x, mp);
+            variable.gerade g4v = geo_math.parallel_versatz_gerade_richtung_mp(g4, versatz_y, mp);
 
 
             bool gerade_Eins_ist_Linie;
@@ -703,35 +699,19 @@ namespace nc_edit {
 
             geo_math.finde_schnittpunkt(g1v.Start, g1v.Ende, g2v.Start, g2v.Ende,
                 out gerade_Eins_ist_Linie, out gerade_Zwei_ist_Linie, out variable.punkt Linien_Schnittpunkt, out variable.punkt SchnittpunktL1, out variable.punkt SchnittpunktL2);
-            variable.punkt p1x;
-            p1x = new variable.punkt();
-            p1x.X = Linien_Schnittpunkt.X;
-            p1x.Y = Linien_Schnittpunkt.Y;
-            p1v = p1x;
+            p1v = Linien_Schnittpunkt;
 
             geo_math.finde_schnittpunkt(g2v.Start, g2v.Ende, g3v.Start, g3v.Ende,
                 out gerade_Eins_ist_Linie, out gerade_Zwei_ist_Linie, out variable.punkt Linien_Schnittpunkt1, out variable.punkt SchnittpunktL1_1, out variable.punkt SchnittpunktL2_1);
-            variable.punkt p2x;
-            p2x = new variable.punkt();
-            p2x.X = Linien_Schnittpunkt1.X;
-            p2x.Y = Linien_Schnittpunkt1.Y;
-            p2v = p2x;
+            p2v = Linien_Schnittpunkt1;
 
             geo_math.finde_schnittpunkt(g3v.Start, g3v.Ende, g4v.Start, g4v.Ende,
                 out gerade_Eins_ist_Linie, out gerade_Zwei_ist_Linie, out variable.punkt Linien_Schnittpunkt2, out variable.punkt SchnittpunktL1_2, out variable.punkt SchnittpunktL2_2);
-            variable.punkt p3x;
-            p3x = new variable.punkt();
-            p3x.X = Linien_Schnittpunkt2.X;
-            p3x.Y = Linien_Schnittpunkt2.Y;
-            p3v = p3x;
+            p3v = Linien_Schnittpunkt2;
 
             geo_math.finde_schnittpunkt(g4v.Start, g4v.Ende, g1v.Start, g1v.Ende,
                 out gerade_Eins_ist_Linie, out gerade_Zwei_ist_Linie, out variable.punkt Linien_Schnittpunkt3, out variable.punkt SchnittpunktL1_3, out variable.punkt SchnittpunktL2_3);
-            variable.punkt p4x;
-            p4x = new variable.punkt();
-            p4x.X = Linien_Schnittpunkt3.X;
-            p4x.Y = Linien_Schnittpunkt3.Y;
-            p4v = p4x;
+            p4v = Linien_Schnittpunkt3;
         }
         /// <summary>
         /// Straight part of a slot: p1..p4 run top-left, top-right, bottom-right, bottom-left. The
@@ -775,12 +755,7 @@ namespace nc_edit {
 
                 punkte_langloch(xm, ym, breit, hoch, out variable.p1, out variable.p2, out variable.p3, out variable.p4);
 
-                // These three lines repeat the next three; the pivot must be set before
-                // drehen.rechnen is called.
-                variable.punkte_drehen.winkel = drehung;
-                variable.punkte_drehen.dpx = variable.mp.X;
-                variable.punkte_drehen.dpy = variable.mp.Y;
-
+                // The pivot must be set before drehen.rechnen is called.
                 variable.punkte_drehen.winkel = drehung;
                 variable.punkte_drehen.dpx = variable.mp.X;
                 variable.punkte_drehen.dpy = variable.mp.Y;
@@ -829,10 +804,6 @@ namespace nc_edit {
                 // keep their centres and the straight sides move inward by one tool radius.
                 hoch = hoch - wz_d_radius * 2;
                 punkte_langloch(xm, ym, breit, hoch, out variable.p1, out variable.p2, out variable.p3, out variable.p4);
-
-                variable.punkte_drehen.winkel = drehung;
-                variable.punkte_drehen.dpx = variable.mp.X;
-                variable.punkte_drehen.dpy = variable.mp.Y;
 
                 variable.punkte_drehen.winkel = drehung;
                 variable.punkte_drehen.dpx = variable.mp.X;
