@@ -83,6 +83,9 @@ namespace nc_edit.Tests
                 // A step of 0, which only a job file can hold, cuts the whole depth at once.
                 variable.bearbeitung_elemente.z_zustell[0] = 0;
                 Assert.Equal(new[] { "G01 Z-1.200 F10" }, Hilfe.g_code(form).Where(z => z.EndsWith("F10") && !z.Contains("Z0.000")));
+                // With a depth of 0 as well there is no pass at all.
+                variable.bearbeitung_elemente.z_tief[0] = 0;
+                Assert.Empty(Hilfe.g_code(form).Where(z => z.EndsWith("F10") && !z.Contains("Z0.000")));
             }
         }
 

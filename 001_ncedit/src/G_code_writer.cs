@@ -78,15 +78,7 @@ namespace nc_edit {
             double x = variable.bearbeitung_elemente.par_1[array_nummer];
             double y = variable.bearbeitung_elemente.par_2[array_nummer];
 
-            // This counting loop only fills loops, which is not used afterwards. With z_tief
-            // positive it does not run.
             double z_runter = 0;// angefangen bei 0
-            int loops = 0;
-            loops = 0;
-            while (z_runter >= z_tief) {
-                z_runter -= Math.Abs(z_zustell);
-                loops++;
-            }
 
             send_nc(";---Bohren");
             // The first move is a feed move up to clearance so the rapid XY move below never
