@@ -36,7 +36,7 @@ namespace nc_edit
         /// The string argument is not read; only visibility and ranges of the shared controls
         /// change.
         /// </summary>
-        public static void disp_bohren(string sowas)
+        public static void disp_bohren(string art)
         {
             oki_zugriff_Form1.lb_par_1.Text = "X-Mitte"; oki_zugriff_Form1.lb_par_2.Text = "Y-Mitte";
             oki_zugriff_Form1.lb_par_1.Visible = true;

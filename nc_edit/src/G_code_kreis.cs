@@ -20,7 +20,7 @@ namespace nc_edit
         /// The argument is unused; unused labels are reset to their own control names so no caption
         /// left over from another shape remains.
         /// </summary>
-        public static void disp_kreis(string irgendwas)
+        public static void disp_kreis(string art)
         {
             oki_zugriff_Form1.lb_par_1.Text = "X-Mitte"; oki_zugriff_Form1.lb_par_2.Text = "Y-Mitte"; oki_zugriff_Form1.lb_par_3.Text = "Radius";
             oki_zugriff_Form1.lb_par_4.Text = "lb_par_4"; oki_zugriff_Form1.lb_par_5.Text = "lb_par_5"; oki_zugriff_Form1.lb_par_6.Text = "lb_par_6";

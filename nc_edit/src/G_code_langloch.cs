@@ -21,7 +21,7 @@ namespace nc_edit
         /// The argument is unused; labels and inputs are switched in matching pairs so each visible
         /// input has its caption.
         /// </summary>
-        public static void disp_langloch(string sowas)
+        public static void disp_langloch(string art)
         {
             oki_zugriff_Form1.lb_par_1.Text = "X-Mitte"; oki_zugriff_Form1.lb_par_2.Text = "Y-Mitte"; oki_zugriff_Form1.lb_par_3.Text = "X-Breite";
             oki_zugriff_Form1.lb_par_4.Text = "lb_par_4"; oki_zugriff_Form1.lb_par_5.Text = "Durchmesser"; oki_zugriff_Form1.lb_par_6.Text = "Winkel";

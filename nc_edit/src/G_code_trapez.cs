@@ -21,7 +21,7 @@ namespace nc_edit
         /// The argument is unused; each label and input is switched in matching pairs so every
         /// visible input has its caption.
         /// </summary>
-        public static void disp_trapez(string sowas)
+        public static void disp_trapez(string art)
         {
             oki_zugriff_Form1.lb_par_1.Text = "X-Mitte"; oki_zugriff_Form1.lb_par_2.Text = "Y-Mitte"; oki_zugriff_Form1.lb_par_3.Text = "X-Breit 1";
             oki_zugriff_Form1.lb_par_4.Text = "X-Breit 2"; oki_zugriff_Form1.lb_par_5.Text = "Y-Höhe"; oki_zugriff_Form1.lb_par_6.Text = "Winkel";
