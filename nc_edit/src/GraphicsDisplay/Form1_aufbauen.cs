@@ -257,8 +257,8 @@ namespace nc_edit.GraphicsDisplay
 
             velrotro_my_Form1.cb_bearbeitung_art.Width = 150;
 
-            // The list is as wide as the combo box and must follow the line above. The button column's
-            // Left is then computed from this width.
+            // The list is as wide as the combo box and must follow the line above. The button
+            // column's Left is then computed from this width.
             velrotro_my_Form1.ListBox1.Width = velrotro_my_Form1.cb_bearbeitung_art.Width;
 
 
